@@ -1,5 +1,4 @@
 using Pathfinding;
-using Pathfinding.RVO;
 using UnityEngine;
 using System.Collections.Generic;
 public sealed class GMPointer : GBehaviour

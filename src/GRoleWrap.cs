@@ -103,9 +103,8 @@ public class GRoleWrap
 	{
 		try
 		{
-			// The count is five even though only one number is read; the last three slots are
-			// placeholders matching the out parameters and are not read.
-			LuaInterface.ToLua.CheckArgsCount(L, 5);
+			// Self and the speed; the three out parameters are not passed from Lua.
+			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			GRole obj = (GRole)LuaInterface.ToLua.CheckObject(L, 1, typeof(GRole));
 			float arg0 = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
 			float arg1;

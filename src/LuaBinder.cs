@@ -15,8 +15,6 @@ public static class LuaBinder {
 	static LuaInterface.LuaCSFunction _OnGraphDelegate = null;
 	static LuaInterface.LuaCSFunction _OnScanDelegate = null;
 	static LuaInterface.LuaCSFunction _OnScanStatus = null;
-	static LuaInterface.LuaCSFunction _CallBack_UI_Control_ScrollFlow_Item = null;
-	static LuaInterface.LuaCSFunction _CallBack = null;
 	static LuaInterface.LuaCSFunction _UnityEngine_UI_InputField_OnValidateInput = null;
 	static LuaInterface.LuaCSFunction _UnityEngine_Events_UnityAction = null;
 	static LuaInterface.LuaCSFunction _UnityEngine_Events_UnityAction_UnityEngine_Vector2 = null;
@@ -29,10 +27,6 @@ public static class LuaBinder {
 	static LuaInterface.LuaCSFunction _UnityEngine_RectTransform_ReapplyDrivenProperties = null;
 	static LuaInterface.LuaCSFunction _UnityEngine_Font_FontTextureRebuildCallback = null;
 	static LuaInterface.LuaCSFunction _UnityEngine_Canvas_WillRenderCanvases = null;
-	static LuaInterface.LuaCSFunction _LuaFramework_AssetBundleManager_OverrideBaseDownloadingURLDelegate = null;
-	static LuaInterface.LuaCSFunction _Spine_AnimationState_StartEndDelegate = null;
-	static LuaInterface.LuaCSFunction _Spine_AnimationState_EventDelegate = null;
-	static LuaInterface.LuaCSFunction _Spine_AnimationState_CompleteDelegate = null;
 	static LuaInterface.LuaCSFunction _System_Action = null;
 	static LuaInterface.LuaCSFunction _System_Action_UnityEngine_Font = null;
 	static LuaInterface.LuaCSFunction _System_Action_UnityEngine_Objects = null;
@@ -41,9 +35,6 @@ public static class LuaBinder {
 	static LuaInterface.LuaCSFunction _System_Action_bool = null;
 	static LuaInterface.LuaCSFunction _System_Action_int = null;
 	static LuaInterface.LuaCSFunction _System_Action_UnityEngine_GameObject_int = null;
-	static LuaInterface.LuaCSFunction _UIEventListener_VoidPointerDelegate = null;
-	static LuaInterface.LuaCSFunction _UIEventListener_VoidBaseDelegate = null;
-	static LuaInterface.LuaCSFunction _SkeletonGraphic_UpdateDelegate = null;
 
 	/// <summary>
 	/// The static fields hold only the latest set of constructor delegates, and each call replaces
@@ -57,46 +48,18 @@ public static class LuaBinder {
 		// in the table of the innermost open module. A null name opens the global table, so types
 		// registered before the next BeginModule are reached from scripts by bare name.
 		L.BeginModule(null);
-		LuaInterface_DebuggerWrap.Register(L);
-		UIEventListenerWrap.Register(L);
-		UISpriteConfigWrap.Register(L);
-		ToolsWrap.Register(L);
-		NotiConstWrap.Register(L);
 		UITweenerWrap.Register(L);
-		TweenAlphaWrap.Register(L);
-		TweenColorWrap.Register(L);
-		TweenWidthWrap.Register(L);
-		TweenHeightWrap.Register(L);
-		TweenPositionWrap.Register(L);
-		TweenRotationWrap.Register(L);
-		TweenScaleWrap.Register(L);
-		TweenTransformWrap.Register(L);
-		UIPlayTweenWrap.Register(L);
-		SeekerWrap.Register(L);
-		AstarPathWrap.Register(L);
-		PrefabLightmapDataWrap.Register(L);
-		CutsceneWrap.Register(L);
-		ULColorFlashWrap.Register(L);
-		ULTriggerCallbackWrap.Register(L);
-		ULGameAnimatorWrap.Register(L);
-		ULShadowWrap.Register(L);
 		GBehaviourWrap.Register(L);
 		GAnimBehaviourWrap.Register(L);
 		GCameraWrap.Register(L);
 		GItemWrap.Register(L);
 		GEffectWrap.Register(L);
-		GBulletWrap.Register(L);
 		GRoleWrap.Register(L);
 		GWeaponWrap.Register(L);
 		GWingmanWrap.Register(L);
 		GDamageTextPanelWrap.Register(L);
 		GCardWrap.Register(L);
 		GRayWrap.Register(L);
-		UI_Control_ScrollFlowWrap.Register(L);
-		UI_Control_ScrollFlow_ItemWrap.Register(L);
-		SpriteSwitcherWrap.Register(L);
-		SimpleToggleWrap.Register(L);
-		CloneBarWrap.Register(L);
 		GTweenMaterialWrap.Register(L);
 		GColorFlashWrap.Register(L);
 		GMoveAroundWrap.Register(L);
@@ -104,18 +67,7 @@ public static class LuaBinder {
 		GStayBesideWrap.Register(L);
 		GTweenParticleWrap.Register(L);
 		GHpBarWrap.Register(L);
-		ULToggleWrap.Register(L);
-		ULScrollRectWrap.Register(L);
 		ULGuideHelperWrap.Register(L);
-		ULNativeBridgeWrap.Register(L);
-		ShowFpsWrap.Register(L);
-		MotionBlurEffectsWrap.Register(L);
-		SkeletonGraphicWrap.Register(L);
-		WebPanelWrap.Register(L);
-		NativeAdvHelperWrap.Register(L);
-		ViewWrap.Register(L);
-		BaseWrap.Register(L);
-		ManagerWrap.Register(L);
 
 		// These constructors sit in the global table beside the types, so scripts call
 		// OnPathDelegate(fn) or OnPathDelegate(fn, self) directly. Scripts must use the registered
@@ -128,112 +80,17 @@ public static class LuaBinder {
 		L.RegFunction("OnScanDelegate", _OnScanDelegate);
 		_OnScanStatus = new LuaInterface.LuaCSFunction(OnScanStatus);
 		L.RegFunction("OnScanStatus", _OnScanStatus);
-		// A script cannot name the generic CallBack<UI_Control_ScrollFlow_Item>, so it gets a
-		// flattened name of its own. That keeps it apart from the non-generic CallBack registered
-		// next.
-		_CallBack_UI_Control_ScrollFlow_Item = new LuaInterface.LuaCSFunction(CallBack_UI_Control_ScrollFlow_Item);
-		L.RegFunction("CallBack_UI_Control_ScrollFlow_Item", _CallBack_UI_Control_ScrollFlow_Item);
-		_CallBack = new LuaInterface.LuaCSFunction(CallBack);
-		L.RegFunction("CallBack", _CallBack);
 
 		// Nested modules build dotted paths. Everything registered after this line is reached as
 		// UnityEngine.X, and the inner modules below extend the path, for example
 		// UnityEngine.UI.InputField.OnValidateInput.
 		L.BeginModule("UnityEngine");
-		UnityEngine_ComponentWrap.Register(L);
-		UnityEngine_TransformWrap.Register(L);
-		UnityEngine_MaterialWrap.Register(L);
-		UnityEngine_LightWrap.Register(L);
-		UnityEngine_RigidbodyWrap.Register(L);
-		UnityEngine_CameraWrap.Register(L);
-		UnityEngine_AudioSourceWrap.Register(L);
-		UnityEngine_RectWrap.Register(L);
-		UnityEngine_BehaviourWrap.Register(L);
-		UnityEngine_MonoBehaviourWrap.Register(L);
-		UnityEngine_GameObjectWrap.Register(L);
-		UnityEngine_TrackedReferenceWrap.Register(L);
-		UnityEngine_ApplicationWrap.Register(L);
-		UnityEngine_PhysicsWrap.Register(L);
-		UnityEngine_ColliderWrap.Register(L);
-		UnityEngine_TimeWrap.Register(L);
-		UnityEngine_TextureWrap.Register(L);
-		UnityEngine_Texture2DWrap.Register(L);
-		UnityEngine_ShaderWrap.Register(L);
-		UnityEngine_RendererWrap.Register(L);
-		UnityEngine_WWWWrap.Register(L);
-		UnityEngine_ScreenWrap.Register(L);
-		UnityEngine_CameraClearFlagsWrap.Register(L);
-		UnityEngine_AudioClipWrap.Register(L);
-		UnityEngine_AssetBundleWrap.Register(L);
-		UnityEngine_TextAssetWrap.Register(L);
-		UnityEngine_ParticleSystemWrap.Register(L);
-		UnityEngine_AsyncOperationWrap.Register(L);
-		UnityEngine_LightTypeWrap.Register(L);
-		UnityEngine_SleepTimeoutWrap.Register(L);
-		UnityEngine_AnimatorWrap.Register(L);
-		UnityEngine_InputWrap.Register(L);
-		UnityEngine_KeyCodeWrap.Register(L);
-		UnityEngine_SkinnedMeshRendererWrap.Register(L);
-		UnityEngine_SpaceWrap.Register(L);
-		UnityEngine_MeshRendererWrap.Register(L);
-		UnityEngine_BoxColliderWrap.Register(L);
-		UnityEngine_MeshColliderWrap.Register(L);
-		UnityEngine_SphereColliderWrap.Register(L);
-		UnityEngine_CapsuleColliderWrap.Register(L);
-		UnityEngine_AnimationWrap.Register(L);
-		UnityEngine_AnimationClipWrap.Register(L);
-		UnityEngine_AnimationStateWrap.Register(L);
-		UnityEngine_RuntimeAnimatorControllerWrap.Register(L);
-		UnityEngine_AnimatorOverrideControllerWrap.Register(L);
-		UnityEngine_AnimationBlendModeWrap.Register(L);
-		UnityEngine_QueueModeWrap.Register(L);
-		UnityEngine_PlayModeWrap.Register(L);
-		UnityEngine_WrapModeWrap.Register(L);
-		UnityEngine_QualitySettingsWrap.Register(L);
-		UnityEngine_RenderSettingsWrap.Register(L);
-		UnityEngine_BlendWeightsWrap.Register(L);
-		UnityEngine_RenderTextureWrap.Register(L);
-		UnityEngine_RectTransformWrap.Register(L);
-		UnityEngine_RectTransformUtilityWrap.Register(L);
-		UnityEngine_FontWrap.Register(L);
-		UnityEngine_CanvasWrap.Register(L);
-		UnityEngine_SpriteWrap.Register(L);
-		UnityEngine_SpriteRendererWrap.Register(L);
-		UnityEngine_ProjectorWrap.Register(L);
-		UnityEngine_SystemInfoWrap.Register(L);
-		UnityEngine_Matrix4x4Wrap.Register(L);
-		UnityEngine_WWWFormWrap.Register(L);
-		// This module opens inside UnityEngine, giving UnityEngine.EventSystems. It closes before
-		// UI opens, so the two stay siblings.
-		L.BeginModule("EventSystems");
-		UnityEngine_EventSystems_BaseEventDataWrap.Register(L);
-		UnityEngine_EventSystems_PointerEventDataWrap.Register(L);
-		UnityEngine_EventSystems_EventTriggerWrap.Register(L);
-		UnityEngine_EventSystems_AbstractEventDataWrap.Register(L);
-		UnityEngine_EventSystems_UIBehaviourWrap.Register(L);
-		L.EndModule();
 		L.BeginModule("UI");
-		UnityEngine_UI_TextWrap.Register(L);
-		UnityEngine_UI_ButtonWrap.Register(L);
-		UnityEngine_UI_ToggleWrap.Register(L);
-		UnityEngine_UI_ToggleGroupWrap.Register(L);
-		UnityEngine_UI_ScrollRectWrap.Register(L);
-		UnityEngine_UI_ImageWrap.Register(L);
-		UnityEngine_UI_RawImageWrap.Register(L);
-		UnityEngine_UI_CanvasScalerWrap.Register(L);
-		UnityEngine_UI_InputFieldWrap.Register(L);
-		UnityEngine_UI_MaskableGraphicWrap.Register(L);
-		UnityEngine_UI_GraphicWrap.Register(L);
-		UnityEngine_UI_SelectableWrap.Register(L);
-		UnityEngine_UI_ULEmpty4RaycastWrap.Register(L);
-		// ScrollRect, Toggle and InputField open as modules inside UnityEngine.UI and hold only
+		// ScrollRect and InputField open as modules inside UnityEngine.UI and hold only
 		// their nested types and delegates. Moving one outside the enclosing UI block would change
 		// the path scripts must use.
 		L.BeginModule("ScrollRect");
 		UnityEngine_UI_ScrollRect_ScrollRectEventWrap.Register(L);
-		L.EndModule();
-		L.BeginModule("Toggle");
-		UnityEngine_UI_Toggle_ToggleEventWrap.Register(L);
 		L.EndModule();
 		L.BeginModule("InputField");
 		// Scripts create this validator as UnityEngine.UI.InputField.OnValidateInput(fn) or with a
@@ -243,20 +100,10 @@ public static class LuaBinder {
 		L.EndModule();
 		// This closes UI, so the modules that follow are again direct children of UnityEngine.
 		L.EndModule();
-		// Two levels give UnityEngine.Experimental.Director, closed by the pair of EndModule calls
-		// below.
-		L.BeginModule("Experimental");
-		L.BeginModule("Director");
-		UnityEngine_Experimental_Director_DirectorPlayerWrap.Register(L);
-		L.EndModule();
-		L.EndModule();
 		// Scripts cannot name generic delegates, so the type argument is folded into the
 		// registered name. For example, UnityAction<Vector2> becomes
 		// UnityEngine.Events.UnityAction_UnityEngine_Vector2.
 		L.BeginModule("Events");
-		UnityEngine_Events_UnityEvent_UnityEngine_Vector2Wrap.Register(L);
-		UnityEngine_Events_UnityEventBaseWrap.Register(L);
-		UnityEngine_Events_UnityEvent_boolWrap.Register(L);
 		_UnityEngine_Events_UnityAction = new LuaInterface.LuaCSFunction(UnityEngine_Events_UnityAction);
 		L.RegFunction("UnityAction", _UnityEngine_Events_UnityAction);
 		_UnityEngine_Events_UnityAction_UnityEngine_Vector2 = new LuaInterface.LuaCSFunction(UnityEngine_Events_UnityAction_UnityEngine_Vector2);
@@ -297,40 +144,11 @@ public static class LuaBinder {
 		// This closes UnityEngine. Later registrations go back into the global table until the
 		// next BeginModule.
 		L.EndModule();
-		L.BeginModule("LuaFramework");
-		LuaFramework_UtilWrap.Register(L);
-		LuaFramework_AppConstWrap.Register(L);
-		LuaFramework_LuaHelperWrap.Register(L);
-		LuaFramework_ByteBufferWrap.Register(L);
-		LuaFramework_LuaBehaviourWrap.Register(L);
-		LuaFramework_ResourceManagerWrap.Register(L);
-		LuaFramework_AssetBundleManagerWrap.Register(L);
-		// The constructor for the nested delegate lives at
-		// LuaFramework.AssetBundleManager.OverrideBaseDownloadingURLDelegate.
-		L.BeginModule("AssetBundleManager");
-		_LuaFramework_AssetBundleManager_OverrideBaseDownloadingURLDelegate = new LuaInterface.LuaCSFunction(LuaFramework_AssetBundleManager_OverrideBaseDownloadingURLDelegate);
-		L.RegFunction("OverrideBaseDownloadingURLDelegate", _LuaFramework_AssetBundleManager_OverrideBaseDownloadingURLDelegate);
-		L.EndModule();
-		L.EndModule();
 		// Holds the wraps for the types nested in UITweener, under a module of the same name.
 		L.BeginModule("UITweener");
 		UITweener_MethodWrap.Register(L);
 		UITweener_StyleWrap.Register(L);
 		UITweener_DirectionWrap.Register(L);
-		L.EndModule();
-		L.BeginModule("Spine");
-		Spine_AnimationStateWrap.Register(L);
-		Spine_TrackEntryWrap.Register(L);
-		// The three Spine callback constructors go one level down, at
-		// Spine.AnimationState.StartEndDelegate, EventDelegate and CompleteDelegate.
-		L.BeginModule("AnimationState");
-		_Spine_AnimationState_StartEndDelegate = new LuaInterface.LuaCSFunction(Spine_AnimationState_StartEndDelegate);
-		L.RegFunction("StartEndDelegate", _Spine_AnimationState_StartEndDelegate);
-		_Spine_AnimationState_EventDelegate = new LuaInterface.LuaCSFunction(Spine_AnimationState_EventDelegate);
-		L.RegFunction("EventDelegate", _Spine_AnimationState_EventDelegate);
-		_Spine_AnimationState_CompleteDelegate = new LuaInterface.LuaCSFunction(Spine_AnimationState_CompleteDelegate);
-		L.RegFunction("CompleteDelegate", _Spine_AnimationState_CompleteDelegate);
-		L.EndModule();
 		L.EndModule();
 		// Action and Func are generic, so each instantiation gets its own name with its type
 		// arguments folded in. "Objects" stands for an array: Action_UnityEngine_Objects builds
@@ -353,16 +171,6 @@ public static class LuaBinder {
 		L.RegFunction("Action_int", _System_Action_int);
 		_System_Action_UnityEngine_GameObject_int = new LuaInterface.LuaCSFunction(System_Action_UnityEngine_GameObject_int);
 		L.RegFunction("Action_UnityEngine_GameObject_int", _System_Action_UnityEngine_GameObject_int);
-		L.EndModule();
-		L.BeginModule("UIEventListener");
-		_UIEventListener_VoidPointerDelegate = new LuaInterface.LuaCSFunction(UIEventListener_VoidPointerDelegate);
-		L.RegFunction("VoidPointerDelegate", _UIEventListener_VoidPointerDelegate);
-		_UIEventListener_VoidBaseDelegate = new LuaInterface.LuaCSFunction(UIEventListener_VoidBaseDelegate);
-		L.RegFunction("VoidBaseDelegate", _UIEventListener_VoidBaseDelegate);
-		L.EndModule();
-		L.BeginModule("SkeletonGraphic");
-		_SkeletonGraphic_UpdateDelegate = new LuaInterface.LuaCSFunction(SkeletonGraphic_UpdateDelegate);
-		L.RegFunction("UpdateDelegate", _SkeletonGraphic_UpdateDelegate);
 		L.EndModule();
 		// This EndModule pairs with BeginModule(null). Adding or removing a module above without
 		// its partner shifts where every later registration lands.
@@ -483,64 +291,6 @@ public static class LuaBinder {
 			{
 				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
 				Delegate arg0 = DelegateFactory.CreateDelegate(typeof(OnScanStatus), func, self);
-				LuaInterface.ToLua.Push(L, arg0);
-			}
-			return 1;
-		}
-		catch (Exception e) {
-			return LuaInterface.LuaDLL.toluaL_exception(L, e);
-		}
-	}
-
-	/// <summary>
-	/// Builds only CallBack&lt;UI_Control_ScrollFlow_Item&gt;. The type argument is fixed here, so
-	/// a callback for any other item type needs its own constructor.
-	/// </summary>
-	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
-	static int CallBack_UI_Control_ScrollFlow_Item(System.IntPtr L) {
-		try {
-			int count = LuaInterface.LuaDLL.lua_gettop(L);
-			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
-
-			if (count == 1)
-			{
-				Delegate arg0 = DelegateFactory.CreateDelegate(typeof(CallBack<UI_Control_ScrollFlow_Item>), func);
-				LuaInterface.ToLua.Push(L, arg0);
-			}
-			else
-			{
-				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
-				Delegate arg0 = DelegateFactory.CreateDelegate(typeof(CallBack<UI_Control_ScrollFlow_Item>), func, self);
-				LuaInterface.ToLua.Push(L, arg0);
-			}
-			return 1;
-		}
-		catch (Exception e) {
-			return LuaInterface.LuaDLL.toluaL_exception(L, e);
-		}
-	}
-
-	/// <summary>
-	/// Builds the non-generic CallBack, registered globally as CallBack.
-	/// </summary>
-	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
-	static int CallBack(System.IntPtr L) {
-		try {
-			int count = LuaInterface.LuaDLL.lua_gettop(L);
-			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
-
-			if (count == 1)
-			{
-				// typeof(CallBack) without type arguments is a different type from
-				// CallBack<UI_Control_ScrollFlow_Item>, because arity is part of a generic type's
-				// identity.
-				Delegate arg0 = DelegateFactory.CreateDelegate(typeof(CallBack), func);
-				LuaInterface.ToLua.Push(L, arg0);
-			}
-			else
-			{
-				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
-				Delegate arg0 = DelegateFactory.CreateDelegate(typeof(CallBack), func, self);
 				LuaInterface.ToLua.Push(L, arg0);
 			}
 			return 1;
@@ -881,115 +631,6 @@ public static class LuaBinder {
 	}
 
 	/// <summary>
-	/// Builds AssetBundleManager.OverrideBaseDownloadingURLDelegate, reached under
-	/// LuaFramework.AssetBundleManager.
-	/// </summary>
-	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
-	static int LuaFramework_AssetBundleManager_OverrideBaseDownloadingURLDelegate(System.IntPtr L) {
-		try {
-			int count = LuaInterface.LuaDLL.lua_gettop(L);
-			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
-
-			if (count == 1)
-			{
-				Delegate arg0 = DelegateFactory.CreateDelegate(typeof(LuaFramework.AssetBundleManager.OverrideBaseDownloadingURLDelegate), func);
-				LuaInterface.ToLua.Push(L, arg0);
-			}
-			else
-			{
-				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
-				Delegate arg0 = DelegateFactory.CreateDelegate(typeof(LuaFramework.AssetBundleManager.OverrideBaseDownloadingURLDelegate), func, self);
-				LuaInterface.ToLua.Push(L, arg0);
-			}
-			return 1;
-		}
-		catch (Exception e) {
-			return LuaInterface.LuaDLL.toluaL_exception(L, e);
-		}
-	}
-
-	/// <summary>
-	/// Builds Spine.AnimationState.StartEndDelegate, reached under Spine.AnimationState.
-	/// </summary>
-	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
-	static int Spine_AnimationState_StartEndDelegate(System.IntPtr L) {
-		try {
-			int count = LuaInterface.LuaDLL.lua_gettop(L);
-			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
-
-			if (count == 1)
-			{
-				Delegate arg0 = DelegateFactory.CreateDelegate(typeof(Spine.AnimationState.StartEndDelegate), func);
-				LuaInterface.ToLua.Push(L, arg0);
-			}
-			else
-			{
-				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
-				Delegate arg0 = DelegateFactory.CreateDelegate(typeof(Spine.AnimationState.StartEndDelegate), func, self);
-				LuaInterface.ToLua.Push(L, arg0);
-			}
-			return 1;
-		}
-		catch (Exception e) {
-			return LuaInterface.LuaDLL.toluaL_exception(L, e);
-		}
-	}
-
-	/// <summary>
-	/// Builds Spine.AnimationState.EventDelegate, reached under Spine.AnimationState.
-	/// </summary>
-	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
-	static int Spine_AnimationState_EventDelegate(System.IntPtr L) {
-		try {
-			int count = LuaInterface.LuaDLL.lua_gettop(L);
-			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
-
-			if (count == 1)
-			{
-				Delegate arg0 = DelegateFactory.CreateDelegate(typeof(Spine.AnimationState.EventDelegate), func);
-				LuaInterface.ToLua.Push(L, arg0);
-			}
-			else
-			{
-				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
-				Delegate arg0 = DelegateFactory.CreateDelegate(typeof(Spine.AnimationState.EventDelegate), func, self);
-				LuaInterface.ToLua.Push(L, arg0);
-			}
-			return 1;
-		}
-		catch (Exception e) {
-			return LuaInterface.LuaDLL.toluaL_exception(L, e);
-		}
-	}
-
-	/// <summary>
-	/// Builds Spine.AnimationState.CompleteDelegate, reached under Spine.AnimationState.
-	/// </summary>
-	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
-	static int Spine_AnimationState_CompleteDelegate(System.IntPtr L) {
-		try {
-			int count = LuaInterface.LuaDLL.lua_gettop(L);
-			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
-
-			if (count == 1)
-			{
-				Delegate arg0 = DelegateFactory.CreateDelegate(typeof(Spine.AnimationState.CompleteDelegate), func);
-				LuaInterface.ToLua.Push(L, arg0);
-			}
-			else
-			{
-				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
-				Delegate arg0 = DelegateFactory.CreateDelegate(typeof(Spine.AnimationState.CompleteDelegate), func, self);
-				LuaInterface.ToLua.Push(L, arg0);
-			}
-			return 1;
-		}
-		catch (Exception e) {
-			return LuaInterface.LuaDLL.toluaL_exception(L, e);
-		}
-	}
-
-	/// <summary>
 	/// Builds the parameterless System.Action, reached as System.Action.
 	/// </summary>
 	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
@@ -1209,84 +850,4 @@ public static class LuaBinder {
 		}
 	}
 
-	/// <summary>
-	/// Builds UIEventListener.VoidPointerDelegate, reached under the UIEventListener module.
-	/// </summary>
-	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
-	static int UIEventListener_VoidPointerDelegate(System.IntPtr L) {
-		try {
-			int count = LuaInterface.LuaDLL.lua_gettop(L);
-			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
-
-			if (count == 1)
-			{
-				Delegate arg0 = DelegateFactory.CreateDelegate(typeof(UIEventListener.VoidPointerDelegate), func);
-				LuaInterface.ToLua.Push(L, arg0);
-			}
-			else
-			{
-				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
-				Delegate arg0 = DelegateFactory.CreateDelegate(typeof(UIEventListener.VoidPointerDelegate), func, self);
-				LuaInterface.ToLua.Push(L, arg0);
-			}
-			return 1;
-		}
-		catch (Exception e) {
-			return LuaInterface.LuaDLL.toluaL_exception(L, e);
-		}
-	}
-
-	/// <summary>
-	/// Builds UIEventListener.VoidBaseDelegate, reached under the UIEventListener module.
-	/// </summary>
-	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
-	static int UIEventListener_VoidBaseDelegate(System.IntPtr L) {
-		try {
-			int count = LuaInterface.LuaDLL.lua_gettop(L);
-			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
-
-			if (count == 1)
-			{
-				Delegate arg0 = DelegateFactory.CreateDelegate(typeof(UIEventListener.VoidBaseDelegate), func);
-				LuaInterface.ToLua.Push(L, arg0);
-			}
-			else
-			{
-				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
-				Delegate arg0 = DelegateFactory.CreateDelegate(typeof(UIEventListener.VoidBaseDelegate), func, self);
-				LuaInterface.ToLua.Push(L, arg0);
-			}
-			return 1;
-		}
-		catch (Exception e) {
-			return LuaInterface.LuaDLL.toluaL_exception(L, e);
-		}
-	}
-
-	/// <summary>
-	/// Builds SkeletonGraphic.UpdateDelegate, reached under the SkeletonGraphic module.
-	/// </summary>
-	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
-	static int SkeletonGraphic_UpdateDelegate(System.IntPtr L) {
-		try {
-			int count = LuaInterface.LuaDLL.lua_gettop(L);
-			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
-
-			if (count == 1)
-			{
-				Delegate arg0 = DelegateFactory.CreateDelegate(typeof(SkeletonGraphic.UpdateDelegate), func);
-				LuaInterface.ToLua.Push(L, arg0);
-			}
-			else
-			{
-				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
-				Delegate arg0 = DelegateFactory.CreateDelegate(typeof(SkeletonGraphic.UpdateDelegate), func, self);
-				LuaInterface.ToLua.Push(L, arg0);
-			}
-			return 1;
-		}
-		catch (Exception e) {
-			return LuaInterface.LuaDLL.toluaL_exception(L, e);
-		}
-	}
 }

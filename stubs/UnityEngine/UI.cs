@@ -1,0 +1,88 @@
+// Stand-in for the Unity engine's UI components (UnityEngine.UI: Text, Image, ScrollRect's event,
+// InputField's validator delegate) and its event types (UnityEngine.Events). UI components keep
+// their values; nothing is laid out or drawn.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction();
+
+    public delegate void UnityAction<T0>(T0 arg0);
+
+    public abstract class UnityEventBase
+    {
+        internal readonly List<Delegate> m_Listeners = new List<Delegate>();
+
+        public void RemoveAllListeners()
+        {
+            m_Listeners.Clear();
+        }
+    }
+
+    /// <summary>
+    /// Invoke calls the listeners in the order they were added.
+    /// </summary>
+    public class UnityEvent<T0> : UnityEventBase
+    {
+        public void AddListener(UnityAction<T0> call)
+        {
+            m_Listeners.Add(call);
+        }
+
+        public void RemoveListener(UnityAction<T0> call)
+        {
+            m_Listeners.Remove(call);
+        }
+
+        public void Invoke(T0 arg0)
+        {
+            foreach (Delegate d in m_Listeners.ToArray())
+                ((UnityAction<T0>)d)(arg0);
+        }
+    }
+}
+
+namespace UnityEngine.UI
+{
+    [RequireComponent(typeof(RectTransform))]
+    public class Text : MonoBehaviour
+    {
+        [field: SerializeField]
+        public string text { get; set; } = string.Empty;
+    }
+
+    [RequireComponent(typeof(RectTransform))]
+    public class Image : MonoBehaviour
+    {
+        [field: SerializeField]
+        public Sprite sprite { get; set; }
+
+        /// <summary>
+        /// Sizes the rect to the sprite's pixel size; does nothing without a sprite.
+        /// </summary>
+        public void SetNativeSize()
+        {
+            if (sprite != null && transform is RectTransform rt)
+                rt.sizeDelta = sprite.m_Size;
+        }
+    }
+
+    /// <summary>
+    /// Holds only the event type the Lua bindings construct.
+    /// </summary>
+    public class ScrollRect : MonoBehaviour
+    {
+        public class ScrollRectEvent : Events.UnityEvent<Vector2>
+        {
+        }
+    }
+
+    /// <summary>
+    /// Holds only the delegate type the Lua bindings construct.
+    /// </summary>
+    public class InputField : MonoBehaviour
+    {
+        public delegate char OnValidateInput(string text, int charIndex, char addedChar);
+    }
+}

@@ -226,10 +226,6 @@ namespace UnityEngine
             this.keys = keys;
         }
 
-        public AnimationCurve() : this(new Keyframe[0])
-        {
-        }
-
         /// <summary>
         /// A copy of the keys, sorted by time.
         /// </summary>

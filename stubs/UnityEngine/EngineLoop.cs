@@ -167,15 +167,10 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Logs to the console: Log to standard output, warnings and errors to standard error.
+    /// Logs warnings and errors to standard error.
     /// </summary>
     public sealed class Debug
     {
-        public static void Log(object message)
-        {
-            Console.Out.WriteLine(message);
-        }
-
         public static void LogWarning(object message)
         {
             Console.Error.WriteLine("Warning: " + message);

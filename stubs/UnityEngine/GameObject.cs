@@ -23,10 +23,6 @@ namespace UnityEngine
         /// <summary>
         /// An active root object with a Transform.
         /// </summary>
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name)
         {
             this.name = name;
@@ -34,13 +30,6 @@ namespace UnityEngine
             Attach(new Transform());
         }
 
-        public GameObject(string name, params Type[] components) : this(name)
-        {
-            foreach (Type t in components)
-                AddComponent(t);
-        }
-
-        public GameObject gameObject { get { return this; } }
         public Transform transform { get { return (Transform)m_Components[0]; } }
         public bool activeSelf { get { return m_ActiveSelf; } }
 

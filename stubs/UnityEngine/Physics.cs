@@ -70,17 +70,5 @@ namespace UnityEngine
     /// </summary>
     public class Collision
     {
-        public Collision()
-        {
-        }
-
-        public Collision(Collider collider)
-        {
-            this.collider = collider;
-        }
-
-        public Collider collider { get; private set; }
-        public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
-        public Transform transform { get { return collider != null ? collider.transform : null; } }
     }
 }

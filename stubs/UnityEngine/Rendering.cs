@@ -149,14 +149,6 @@ namespace UnityEngine
             m_Vectors[nameID] = vector;
         }
 
-        public Vector4 GetVector(int nameID)
-        {
-            Vector4 v;
-            if (!m_Vectors.TryGetValue(nameID, out v))
-                throw Missing("vector", nameID);
-            return v;
-        }
-
         Exception Missing(string kind, int nameID)
         {
             return new ArgumentException("Material '" + name + "' doesn't have a " + kind + " property with id " + nameID);
@@ -167,9 +159,6 @@ namespace UnityEngine
     {
         [SerializeField]
         Material m_Material;
-
-        [field: SerializeField]
-        public bool enabled { get; set; } = true;
 
         /// <summary>
         /// This renderer's own material: the first read replaces the assigned material with a
@@ -227,9 +216,6 @@ namespace UnityEngine
 
     public class RenderTexture : Object
     {
-        public RenderTexture(int width, int height, int depth)
-        {
-        }
     }
 
     /// <summary>

@@ -86,11 +86,6 @@ namespace UnityEngine
             return m_Children[index];
         }
 
-        public void SetParent(Transform parent)
-        {
-            SetParent(parent, true);
-        }
-
         /// <summary>
         /// With worldPositionStays the world pose is kept and the local values are recomputed;
         /// otherwise the local values are kept. Moving under an inactive (or out from under an

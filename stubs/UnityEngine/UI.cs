@@ -1,9 +1,6 @@
 // Stand-in for the Unity engine's UI components (UnityEngine.UI: Text, Image, ScrollRect's event,
 // InputField's validator delegate) and its event types (UnityEngine.Events). UI components keep
 // their values; nothing is laid out or drawn.
-using System;
-using System.Collections.Generic;
-
 namespace UnityEngine.Events
 {
     public delegate void UnityAction();
@@ -12,34 +9,10 @@ namespace UnityEngine.Events
 
     public abstract class UnityEventBase
     {
-        internal readonly List<Delegate> m_Listeners = new List<Delegate>();
-
-        public void RemoveAllListeners()
-        {
-            m_Listeners.Clear();
-        }
     }
 
-    /// <summary>
-    /// Invoke calls the listeners in the order they were added.
-    /// </summary>
     public class UnityEvent<T0> : UnityEventBase
     {
-        public void AddListener(UnityAction<T0> call)
-        {
-            m_Listeners.Add(call);
-        }
-
-        public void RemoveListener(UnityAction<T0> call)
-        {
-            m_Listeners.Remove(call);
-        }
-
-        public void Invoke(T0 arg0)
-        {
-            foreach (Delegate d in m_Listeners.ToArray())
-                ((UnityAction<T0>)d)(arg0);
-        }
     }
 }
 

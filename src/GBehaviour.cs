@@ -44,7 +44,7 @@ public class GBehaviour : MonoBehaviour
     /// </summary>
     public Transform FindChild(string path)
     {
-        return transform.Find(path);
+        return transform.FindChild(path);
     }
 
     public void SetLocalScale(float x, float y, float z)

@@ -745,12 +745,16 @@ public class GTweenBlur : UITweener
     [HideInInspector]
     public float startY = 0.5f;
 
-    protected override void Start()
+    void Awake()
     {
-        base.Start();
         m_FactorID = Shader.PropertyToID("_Factor");
         m_StartXID = Shader.PropertyToID("_StartX");
         m_StartYID = Shader.PropertyToID("_StartY");
+    }
+
+    protected override void Start()
+    {
+        base.Start();
     }
 
     public void SetCenter(float centerX, float centerY)
@@ -761,8 +765,6 @@ public class GTweenBlur : UITweener
 
     protected override void OnUpdate(float factor, bool isFinished)
     {
-        // Start-up sets only the property ids; SetCenter must not be called before Start, or it
-        // writes to id 0.
         value = from + (to - from) * factor;
         _Material.SetFloat(m_FactorID, value);
     }

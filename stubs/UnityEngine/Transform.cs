@@ -183,7 +183,7 @@ namespace UnityEngine
         /// <summary>
         /// Finds a descendant by a slash-separated path of names, for example "Anim/Font".
         /// </summary>
-        public Transform Find(string path)
+        public Transform FindChild(string path)
         {
             Transform cur = this;
             foreach (string part in path.Split('/'))
@@ -204,11 +204,6 @@ namespace UnityEngine
                 cur = next;
             }
             return cur;
-        }
-
-        public Transform FindChild(string path)
-        {
-            return Find(path);
         }
     }
 

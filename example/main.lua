@@ -1,8 +1,11 @@
--- A battle script's part: focus the camera on the role, send the role along a path, start an
--- effect with a lifetime, show damage numbers and a combo, and print what comes back.
+-- A battle script's part: the camera follows the role along its path, an effect runs for its
+-- lifetime, damage numbers and a combo show, and what comes back is printed.
 frame = 0
-camera:SetFocus(0, 0, 5)
+local px, pz = 0, 0 -- the role's ground position, followed through MovePath's motion
+
+camera:SetBehind(px, 0, pz)
 camera:GotoDestination()
+camera:SetFocus(px, 0, pz)
 print("camera ready:", GCamera.battleCamera ~= nil)
 
 role:InitRole(1, true)
@@ -26,9 +29,14 @@ function Update(dt)
         hpBar:SetHp(70, 100)
     end
     local x, y, z = role:MovePath(3)
+    if frame == 1 then
+        print(string.format("role moving at (%.2f, %.2f, %.2f)", x, y, z))
+    end
+    px, pz = px + x * dt, pz + z * dt
+    camera:SetNear(px, 0, pz)
     if not arrived and x == 0 and z == 0 and role:IsCloseTo() then
         arrived = true
-        print("role arrived at frame " .. frame)
+        print(string.format("role arrived at frame %d near (%.1f, %.1f)", frame, px, pz))
         camera:Shake(2, -0.9)
     end
 end

@@ -752,11 +752,6 @@ public class GTweenBlur : UITweener
         m_StartYID = Shader.PropertyToID("_StartY");
     }
 
-    protected override void Start()
-    {
-        base.Start();
-    }
-
     public void SetCenter(float centerX, float centerY)
     {
         _Material.SetFloat(m_StartXID, centerX);

@@ -14,12 +14,12 @@ public delegate void OnScanStatus(float progress);
 
 namespace Pathfinding
 {
-    /// <summary>A computed path: its corner points, and who holds it.</summary>
+    /// <summary>A computed path: its corner points. Nothing pools paths here, so claiming and
+    /// releasing one keeps no record.</summary>
     public class Path
     {
         public bool error;
         readonly List<Vector3> m_VectorPath;
-        readonly List<object> m_Claims = new List<object>();
 
         public Path(List<Vector3> vectorPath)
         {
@@ -38,12 +38,10 @@ namespace Pathfinding
 
         public void Claim(object o)
         {
-            m_Claims.Add(o);
         }
 
         public void Release(object o)
         {
-            m_Claims.Remove(o);
         }
     }
 

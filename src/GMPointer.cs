@@ -521,9 +521,8 @@ public sealed class GRole : GAnimBehaviour
     public void MovePath(float speed, out float x, out float y, out float z)
     {
         Vector3 v = CalcMove();
-        // Turning is skipped when either axis is exactly zero, so movement straight along an axis
-        // keeps the old facing.
-        if (v.x != 0 && v.z != 0)
+        // Turning is skipped when there is no motion, so a role at its last waypoint keeps its facing.
+        if (v.x != 0 || v.z != 0)
         {
             LookDir(v.x, v.z);
         }

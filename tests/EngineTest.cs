@@ -99,11 +99,10 @@ public class EngineTest : Scene
         Assert.Equal(1.0, lua["done"]);
     }
 
-    [Fact]
-    public void RoleWalksPathToTarget()
+    // Walks the role to (x, 0, z) until MovePath gives no motion, then checks where it stands.
+    void Walk(float tx, float tz)
     {
-        Role.InitRole(1, true);
-        Role.SearchPath(4, 0, 3);
+        Role.SearchPath(tx, 0, tz);
         float x = 1, y, z = 1;
         int frames = 0;
         while ((x != 0 || z != 0) && frames++ < 200)
@@ -114,10 +113,32 @@ public class EngineTest : Scene
         }
         Assert.True(frames < 200, "the role never stopped");
         Vector3 p = Role.transform.position;
-        Near(4, p.x, 0.5f);
-        Near(3, p.z, 0.5f);
+        Near(tx, p.x, 0.5f);
+        Near(tz, p.z, 0.5f);
+    }
+
+    [Fact]
+    public void RoleWalksPathToTarget()
+    {
+        Role.InitRole(1, true);
+        Walk(4, 3);
         // Diagonal motion turns the role to face along the path.
         NearAngle(Mathf.Atan2(4, 3) * Mathf.Rad2Deg, Role.transform.eulerAngles.y);
+    }
+
+    [Fact]
+    public void RoleWalkingAlongAnAxisTurnsToIt()
+    {
+        Role.InitRole(1, true);
+        Walk(3, 4);
+        Walk(Role.transform.position.x + 3, Role.transform.position.z); // due +x
+        NearAngle(90, Role.transform.eulerAngles.y);
+        // Standing at the last waypoint keeps that facing.
+        float x, y, z;
+        Role.MovePath(4, out x, out y, out z);
+        NearAngle(90, Role.transform.eulerAngles.y);
+        Walk(Role.transform.position.x, Role.transform.position.z - 3); // due -z
+        NearAngle(180, Role.transform.eulerAngles.y);
     }
 
     [Fact]

@@ -85,6 +85,10 @@ public static class DelegateFactory
         {
             return Enum.ToObject(returnType, Convert.ToInt64(r, CultureInfo.InvariantCulture));
         }
+        if (returnType == typeof(char))
+        {
+            r = Convert.ToInt64(r, CultureInfo.InvariantCulture); // a char comes back as its code
+        }
         return Convert.ChangeType(r, returnType, CultureInfo.InvariantCulture);
     }
 }

@@ -35,12 +35,24 @@ public class LuaRuntimeTest : Scene
             local _, nilSelf = pcall(function() return GEffect.autoClear end)
             local _, missing = pcall(function() effect.noSuchField = 1 end)
             local _, readOnly = pcall(function() door.direction = UITweener.Direction.Reverse end)
-            return count, kind, nilSelf, missing, readOnly");
+            local _, noFunction = pcall(function() return System.Action() end)
+            return count, kind, nilSelf, missing, readOnly, noFunction, System.Action(nil) == nil");
         Assert.Contains("no overload for method takes '1' arguments", (string)r[0]);
         Assert.Contains("bad argument #2 (expected number, got string)", (string)r[1]);
         Assert.Contains("attempt to index autoClear on a nil value", (string)r[2]);
         Assert.Contains("noSuchField", (string)r[3]);
         Assert.Contains("direction", (string)r[4]);
+        Assert.Contains("bad argument #1 (expected function, got no value)", (string)r[5]);
+        Assert.Equal(true, r[6]);
+    }
+
+    [Fact]
+    public void CharCrossesAsItsCode()
+    {
+        var validate = (UnityEngine.UI.InputField.OnValidateInput)Lua(@"
+            return UnityEngine.UI.InputField.OnValidateInput(function(text, i, c) got = c return c + 1 end)")[0];
+        Assert.Equal('d', validate("ab", 2, 'c'));
+        Assert.Equal(99.0, lua["got"]);
     }
 
     [Fact]

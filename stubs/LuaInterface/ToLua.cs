@@ -50,7 +50,7 @@ namespace LuaInterface
                 case UnityEngine.Color c: Push(L, c); break;
                 case UnityEngine.Vector3 v: Push(L, v); break;
                 case Enum _: PushObject(L, o); break;
-                case sbyte _: case byte _: case short _: case ushort _: case int _: case uint _: case long _:
+                case char _: case sbyte _: case byte _: case short _: case ushort _: case int _: case uint _: case long _:
                     lua.PushInteger(Convert.ToInt64(o));
                     break;
                 case float _: case double _: case decimal _: case ulong _:
@@ -113,7 +113,7 @@ namespace LuaInterface
         public static LuaFunction CheckLuaFunction(IntPtr L, int idx)
         {
             LuaState st = LuaState.Of(L, out Lua lua);
-            if (lua.IsNoneOrNil(idx)) return null;
+            if (lua.IsNil(idx)) return null; // a missing argument fails below
             if (lua.Type(idx) != LuaType.Function) throw ArgError(lua, st, idx, "function");
             lua.PushCopy(idx);
             return new LuaFunction(lua.Ref(LuaRegistry.Index), st);

@@ -55,12 +55,20 @@ public static class Program
         // Camera rig: rig / Anim (Animation) / Camera (Camera, screen effects, shake).
         GameObject rig = Inactive("CameraRig");
         Transform anim = Child(rig, "Anim");
-        anim.gameObject.AddComponent<Animation>().AddClip(new AnimationClip(), "Intro");
+        anim.gameObject.AddComponent<Animation>().clip = Clip("Intro", 2);
         GameObject cam = Child(anim.gameObject, "Camera").gameObject;
         cam.AddComponent<Camera>();
-        Tween(cam.AddComponent<GTweenBlur>())._Material = new Material();
-        Tween(cam.AddComponent<GTweenWave>())._Material = new Material();
-        Tween(cam.AddComponent<GTweenVortex>())._Material = new Material();
+        // The screen effects' ranges, as their prefab sets them.
+        GTweenBlur blur = Tween(cam.AddComponent<GTweenBlur>());
+        blur._Material = new Material();
+        blur.from = 0;
+        blur.to = 0.1f;
+        GTweenWave wave = Tween(cam.AddComponent<GTweenWave>());
+        wave._Material = new Material();
+        wave.to = 1;
+        GTweenVortex vortex = Tween(cam.AddComponent<GTweenVortex>());
+        vortex._Material = new Material();
+        vortex.from = 2;
         cam.AddComponent<GShake>();
         cam.AddComponent<GMaterialShow>()._Material = new Material();
         GCamera camera = rig.AddComponent<GCamera>();
@@ -71,17 +79,18 @@ public static class Program
         ui.AddComponent<Camera>();
         ui.AddComponent<ULGuideHelper>();
         GameObject panelObj = Child(ui, "DamagePanel").gameObject;
-        panelObj.AddComponent<RectTransform>();
+        // A camera-space UI lies in front of its camera, at the canvas's plane distance.
+        panelObj.AddComponent<RectTransform>().localPosition = new Vector3(0, 0, 100);
         GDamageTextPanel damagePanel = panelObj.AddComponent<GDamageTextPanel>();
         damagePanel.items = new GameObject[] { DamageItem("Damage"), DamageItem("Crit") };
         damagePanel.maxCount = new int[] { 8, 4 };
         damagePanel.comboNode = Child(panelObj, "Combo").gameObject;
         damagePanel.comboText = Child(damagePanel.comboNode, "Count").gameObject.AddComponent<Text>();
         damagePanel.comboTextAnim = damagePanel.comboText.gameObject.AddComponent<Animation>();
-        damagePanel.comboTextAnim.AddClip(new AnimationClip(), "Pop");
+        damagePanel.comboTextAnim.clip = Clip("Pop", 0.3f);
         damagePanel.comboImage = Child(damagePanel.comboNode, "Image").gameObject.AddComponent<Image>();
         damagePanel.comboImageAnim = damagePanel.comboImage.gameObject.AddComponent<Animation>();
-        damagePanel.comboImageAnim.AddClip(new AnimationClip(), "Pop");
+        damagePanel.comboImageAnim.clip = Clip("Pop", 0.3f);
         damagePanel.comboSprites = new Sprite[] { new Sprite(64, 32), new Sprite(96, 48) };
         ui.SetActive(true);
 
@@ -106,16 +115,18 @@ public static class Program
         GWingman wingman = wingObj.AddComponent<GWingman>();
         wingObj.SetActive(true);
 
-        // Effects with particle systems; the ray has its beam and hit nodes.
+        // Effects with particle systems; the ray and its hit node sit side by side on one of the
+        // role's attach points, so the role's facing aims both.
         GameObject effectObj = Inactive("Effect");
         Child(effectObj, "Sparks").gameObject.AddComponent<ParticleSystem>();
         GEffect effect = effectObj.AddComponent<GEffect>();
         effectObj.SetActive(true);
 
         GameObject rayObj = Inactive("Ray");
+        rayObj.transform.SetParent(role.GetRoot(2), false);
         GameObject beam = Child(rayObj, "Beam").gameObject;
         beam.AddComponent<ParticleSystem>();
-        Transform hit = Child(rayObj, "Hit");
+        Transform hit = Child(role.GetRoot(2).gameObject, "Hit");
         hit.gameObject.AddComponent<ParticleSystem>();
         GRay ray = rayObj.AddComponent<GRay>();
         ray.rayNode = beam;
@@ -221,12 +232,18 @@ public static class Program
         return tween;
     }
 
+    /// <summary>A clip of the given length, which an Animation plays as its default.</summary>
+    static AnimationClip Clip(string name, float length)
+    {
+        return new AnimationClip { name = name, length = length };
+    }
+
     /// <summary>A damage number prefab: "Anim" with an Animation, "Anim/Font" with a Text.</summary>
     static GameObject DamageItem(string name)
     {
         GameObject prefab = Inactive(name);
         Transform anim = Child(prefab, "Anim");
-        anim.gameObject.AddComponent<Animation>().AddClip(new AnimationClip(), "Float");
+        anim.gameObject.AddComponent<Animation>().clip = Clip("Float", 0.6f);
         Child(anim.gameObject, "Font").gameObject.AddComponent<Text>();
         prefab.SetActive(true);
         return prefab;

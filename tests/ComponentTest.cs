@@ -111,6 +111,32 @@ public class ComponentTest : Scene
         Assert.True(effect.IsFinish());
     }
 
+    [Fact]
+    public void DamageNumbersLandWhereBattleCameraProjectsAndRayReachesTarget()
+    {
+        // Each number is seen by the UI camera where the battle camera sees its world point.
+        GDamageTextPanel panel = Get<GDamageTextPanel>("damagePanel");
+        Vector3[] points = { new Vector3(1, 1, 5), new Vector3(-2, 0.5f, 4), new Vector3(0, 2, 10) };
+        for (int i = 0; i < points.Length; i++)
+        {
+            panel.Play(0, points[i].x, points[i].y, points[i].z, 1, 0);
+            Vector3 expected = GCamera.battleCamera.WorldToScreenPoint(points[i]);
+            Vector3 seen = ULGuideHelper.uiCamera.WorldToScreenPoint(panel.transform.FindChild(i.ToString()).position);
+            Near(expected.x, seen.x, 0.01f);
+            Near(expected.y, seen.y, 0.01f);
+        }
+
+        // The role faces +x; the beam stretches to a target 4 ahead and the hit lands on it.
+        GRay ray = Get<GRay>("ray");
+        GWingman target = Get<GWingman>("wingman");
+        Get<GRole>("role").LookDir(1, 0);
+        target.transform.position = ray.transform.position + new Vector3(4, 0, 0);
+        ray.SetTarget(target);
+        Frames(1);
+        Assert.Equal(new Vector3(1, 1, 4), ray.transform.localScale);
+        Assert.True(Vector3.Distance(target.transform.position, ray.hitNode.position) < 1e-3f);
+    }
+
     // ---- rules ----
 
     [Fact]

@@ -269,6 +269,8 @@ namespace UnityEngine
         }
     }
 
+    // Every particle system draws through the renderer on its own object.
+    [RequireComponent(typeof(ParticleSystemRenderer))]
     public sealed class ParticleSystem : Component
     {
         [SerializeField]

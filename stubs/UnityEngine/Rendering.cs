@@ -204,6 +204,10 @@ namespace UnityEngine
     {
     }
 
+    public sealed class ParticleSystemRenderer : Renderer
+    {
+    }
+
     public sealed class Graphics
     {
         /// <summary>

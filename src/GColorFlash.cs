@@ -40,6 +40,11 @@ public class GColorFlash : MonoBehaviour
         }
 	}
 
+    private void OnDestroy()
+    {
+        Destroy(m_Materail);
+    }
+
     public void AddFlash()
     {
         if (m_CurCycle < maxCycle * 2)

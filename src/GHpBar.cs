@@ -8,10 +8,17 @@ public class GHpBar : GBehaviour
     private static Vector3 m_HelpVec;
     private int pId;
 
-    private void Start()
+    protected override void Awake()
     {
+        base.Awake();
         mat = bar.material;
         pId = Shader.PropertyToID("_FillAmount");
+    }
+
+    protected override void OnDestroy()
+    {
+        base.OnDestroy();
+        Destroy(mat);
     }
 
     public void SetHp(float cur, float max)

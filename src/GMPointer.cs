@@ -280,6 +280,10 @@ public sealed class GRay : GEffect
             // hidden.
             SetLocalScale(1, 1, 5);
         }
+        else
+        {
+            hitNode.gameObject.SetActive(true);
+        }
     }
     public override void Dispose()
     {
@@ -336,7 +340,7 @@ public sealed class GRender
             Debug.LogWarning("can't reset material.");
             return;
         }
-        Material old = render.material;
+        Material old = render.sharedMaterial;
         render.material = m_Material;
         m_Material = null;
     }

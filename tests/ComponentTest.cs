@@ -131,7 +131,10 @@ public class ComponentTest : Scene
         GWingman target = Get<GWingman>("wingman");
         Get<GRole>("role").LookDir(1, 0);
         target.transform.position = ray.transform.position + new Vector3(4, 0, 0);
+        ray.SetTarget(null);
+        Assert.False(ray.hitNode.gameObject.activeSelf);
         ray.SetTarget(target);
+        Assert.True(ray.hitNode.gameObject.activeSelf);
         Frames(1);
         Assert.Equal(new Vector3(1, 1, 4), ray.transform.localScale);
         Assert.True(Vector3.Distance(target.transform.position, ray.hitNode.position) < 1e-3f);
@@ -234,8 +237,12 @@ public class ComponentTest : Scene
     public void HpBarShowsAndHidesOnChangeIgnoringZeroMax()
     {
         GHpBar hpBar = Get<GHpBar>("hpBar");
-        Frames(1);
         int fill = Shader.PropertyToID("_FillAmount");
+        // A bar made and set in one frame keeps its first value.
+        GHpBar made = Object.Instantiate(hpBar);
+        made.SetHp(25, 100);
+        Assert.Equal(0.25f, made.bar.material.GetFloat(fill));
+        Frames(1);
         GameObject bar = hpBar.bar.gameObject;
 
         hpBar.SetHp(50, 100);

@@ -9,7 +9,7 @@ public class GColorFlash : MonoBehaviour
     public Color destColor = Color.white;
     public string colorName = "_Color";
 
-    private Material m_Materail;
+    private Material m_Material;
     private Color m_SrcCol;
     private float m_CurTime = 0;
     /// <summary>
@@ -27,10 +27,10 @@ public class GColorFlash : MonoBehaviour
         SkinnedMeshRenderer smr = GetComponent<SkinnedMeshRenderer>();
         // .material gives this renderer its own material instance, so the colour change stays on
         // this mesh.
-        m_Materail = smr.material;
+        m_Material = smr.material;
         try
         {
-            m_SrcCol = m_Materail.GetColor(m_ColorID);
+            m_SrcCol = m_Material.GetColor(m_ColorID);
         }
         catch (Exception e)
         {
@@ -42,7 +42,7 @@ public class GColorFlash : MonoBehaviour
 
     private void OnDestroy()
     {
-        Destroy(m_Materail);
+        Destroy(m_Material);
     }
 
     public void AddFlash()
@@ -67,9 +67,9 @@ public class GColorFlash : MonoBehaviour
                 m_CurCycle--;
                 m_CurTime = delta;
                 if (m_Src)
-                    m_Materail.SetColor(m_ColorID, m_SrcCol);
+                    m_Material.SetColor(m_ColorID, m_SrcCol);
                 else 
-                    m_Materail.SetColor(m_ColorID, destColor);
+                    m_Material.SetColor(m_ColorID, destColor);
                 m_Src = !m_Src;
             }
         }

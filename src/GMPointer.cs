@@ -63,7 +63,7 @@ public sealed class GMPointer : GBehaviour
         //创建箭头
         for (int i = m_PointerList.Count; i < nCount; ++i)
         {
-            GameObject obj = GameObject.Instantiate(pointer) as GameObject;
+            GameObject obj = GameObject.Instantiate(pointer);
             obj.transform.SetParent(transform, false);
             m_PointerList.Add(obj.transform);
         }
@@ -81,7 +81,7 @@ public sealed class GMPointer : GBehaviour
 
         if (nCount > 0)
         {
-            Vector3 CameraPos = GCamera.battleCamera.transform.position;
+            Vector3 cameraPos = GCamera.battleCamera.transform.position;
             Vector3 forward = GCamera.battleCamera.transform.forward;
             // Both vectors are flattened to the ground plane so FromToRotation gives a pure yaw; a
             // camera looking straight down would leave forward at zero length.
@@ -90,7 +90,7 @@ public sealed class GMPointer : GBehaviour
             {
 
                 Vector3 posTo = m_PosList[i];
-                posTo.Set(posTo.x - CameraPos.x, 0, posTo.z - CameraPos.z);
+                posTo.Set(posTo.x - cameraPos.x, 0, posTo.z - cameraPos.z);
 
                 Quaternion rot = Quaternion.FromToRotation(forward, posTo);
 
@@ -340,7 +340,6 @@ public sealed class GRender
             Debug.LogWarning("can't reset material.");
             return;
         }
-        Material old = render.sharedMaterial;
         render.material = m_Material;
         m_Material = null;
     }
@@ -415,12 +414,12 @@ public sealed class GRole : GAnimBehaviour
         m_PathList = null;
     }
 
-    public void InitRole(float sclae, bool bSeeker)
+    public void InitRole(float scale, bool bSeeker)
     {
         Transform view = FindChild("View");
-        if (sclae != 1)
+        if (scale != 1)
         {
-            view.localScale = new Vector3(sclae, sclae, sclae);
+            view.localScale = new Vector3(scale, scale, scale);
         }
 
         Init();
@@ -430,10 +429,10 @@ public sealed class GRole : GAnimBehaviour
         }
     }
 
-    public void InitCharCtrl(float raduis, float height)
+    public void InitCharCtrl(float radius, float height)
     {
         m_CharCtrl.center = new Vector3(0, height / 2, 0);
-        m_CharCtrl.radius = raduis;
+        m_CharCtrl.radius = radius;
         m_CharCtrl.height = height;
     }
 
@@ -778,7 +777,7 @@ public class GTweenBlur : UITweener
 /// </summary>
 public class GTweenDivide : MonoBehaviour
 {
-    private bool m_Toggel;
+    private bool m_Toggle;
     private float m_Dis = 0;
     public float xSpeed = 0.5f;
     public float sSpeed = 0.1f;
@@ -789,7 +788,7 @@ public class GTweenDivide : MonoBehaviour
 
     void Update()
     {
-        if (m_Toggel)
+        if (m_Toggle)
         {
             m_Center.x = m_Dis;
         }
@@ -801,7 +800,7 @@ public class GTweenDivide : MonoBehaviour
         transform.localPosition = m_Center;
         transform.localScale = m_Scale;
 
-        m_Toggel = !m_Toggel;
+        m_Toggle = !m_Toggle;
         float t = Time.deltaTime;
         m_Dis += t * xSpeed;
         m_Scl -= t * sSpeed;
@@ -908,7 +907,7 @@ public class GTweenMaterial : UITweener
 
         // Using sharedMaterial changes the asset for every renderer that uses it; otherwise a
         // per-renderer copy is made.
-        Material mat = sharedMateral == true ? render.sharedMaterial : render.material;
+        Material mat = sharedMateral ? render.sharedMaterial : render.material;
         switch (modifyStyle)
         {
             case ModifyStyle.Number:
@@ -938,7 +937,7 @@ public class GTweenMaterial : UITweener
 
     void UpdateColor(Material mat, float factor, bool isFinished)
     {
-        if (mat.HasProperty(m_ModifyID) == true)
+        if (mat.HasProperty(m_ModifyID))
         {
             valueColor = fromColor + (toColor - fromColor) * factor;
             mat.SetColor(m_ModifyID, valueColor);
@@ -1342,13 +1341,13 @@ public class GWingman : GAnimBehaviour
     /// <summary>
     /// 播放材质
     /// </summary>
-    /// <param name="forwar"></param>
-    public void PlayMaterialTween(bool forwar)
+    /// <param name="forward"></param>
+    public void PlayMaterialTween(bool forward)
     {
         GTweenMaterial tween = m_GRender.transform.GetComponent<GTweenMaterial>();
         if (tween != null)
         {
-            tween.Play(forwar);
+            tween.Play(forward);
         }
     }
 }

@@ -1,9 +1,5 @@
 public class UITweenerWrap
 {
-	public UITweenerWrap()
-	{
-	}
-
 	public static void Register(LuaInterface.LuaState L)
 	{
 		// The base type is MonoBehaviour, so members not registered here are looked up through the
@@ -309,8 +305,8 @@ public class UITweenerWrap
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			// ToObject does not check the type, so a non-UITweener in slot 1 makes this cast throw
 			// InvalidCastException. Because obj is not null in that case, e.Message is reported.
-			UITweener uITweener = (UITweener)obj;
-			System.Action onFinished = uITweener.OnFinished;
+			UITweener tweener = (UITweener)obj;
+			System.Action onFinished = tweener.OnFinished;
 			// The delegate is pushed as-is; a null OnFinished reaches Lua as nil.
 			LuaInterface.ToLua.Push(L, onFinished);
 			result = 1;
@@ -330,8 +326,8 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
-			UITweener.Method method = uITweener.method;
+			UITweener tweener = (UITweener)obj;
+			UITweener.Method method = tweener.method;
 			LuaInterface.ToLua.Push(L, method);
 			result = 1;
 		}
@@ -350,8 +346,8 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
-			UITweener.Style style = uITweener.style;
+			UITweener tweener = (UITweener)obj;
+			UITweener.Style style = tweener.style;
 			LuaInterface.ToLua.Push(L, style);
 			result = 1;
 		}
@@ -370,8 +366,8 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
-			UnityEngine.AnimationCurve animationCurve = uITweener.animationCurve;
+			UITweener tweener = (UITweener)obj;
+			UnityEngine.AnimationCurve animationCurve = tweener.animationCurve;
 			// PushObject hands Lua the AnimationCurve object itself.
 			LuaInterface.ToLua.PushObject(L, animationCurve);
 			result = 1;
@@ -391,8 +387,8 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
-			bool ignoreTimeScale = uITweener.ignoreTimeScale;
+			UITweener tweener = (UITweener)obj;
+			bool ignoreTimeScale = tweener.ignoreTimeScale;
 			LuaInterface.LuaDLL.lua_pushboolean(L, ignoreTimeScale);
 			result = 1;
 		}
@@ -411,8 +407,8 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
-			float delay = uITweener.delay;
+			UITweener tweener = (UITweener)obj;
+			float delay = tweener.delay;
 			LuaInterface.LuaDLL.lua_pushnumber(L, (double)delay);
 			result = 1;
 		}
@@ -431,8 +427,8 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
-			float duration = uITweener.duration;
+			UITweener tweener = (UITweener)obj;
+			float duration = tweener.duration;
 			LuaInterface.LuaDLL.lua_pushnumber(L, (double)duration);
 			result = 1;
 		}
@@ -451,8 +447,8 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
-			bool steeperCurves = uITweener.steeperCurves;
+			UITweener tweener = (UITweener)obj;
+			bool steeperCurves = tweener.steeperCurves;
 			LuaInterface.LuaDLL.lua_pushboolean(L, steeperCurves);
 			result = 1;
 		}
@@ -471,8 +467,8 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
-			int tweenGroup = uITweener.tweenGroup;
+			UITweener tweener = (UITweener)obj;
+			int tweenGroup = tweener.tweenGroup;
 			// tweenGroup is pushed as a Lua integer; the setter reads it back as a number and
 			// truncates it.
 			LuaInterface.LuaDLL.lua_pushinteger(L, tweenGroup);
@@ -493,8 +489,8 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
-			bool startFromFrom = uITweener.startFromFrom;
+			UITweener tweener = (UITweener)obj;
+			bool startFromFrom = tweener.startFromFrom;
 			LuaInterface.LuaDLL.lua_pushboolean(L, startFromFrom);
 			result = 1;
 		}
@@ -513,8 +509,8 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
-			float amountPerDelta = uITweener.amountPerDelta;
+			UITweener tweener = (UITweener)obj;
+			float amountPerDelta = tweener.amountPerDelta;
 			LuaInterface.LuaDLL.lua_pushnumber(L, (double)amountPerDelta);
 			result = 1;
 		}
@@ -533,8 +529,8 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
-			float tweenFactor = uITweener.tweenFactor;
+			UITweener tweener = (UITweener)obj;
+			float tweenFactor = tweener.tweenFactor;
 			LuaInterface.LuaDLL.lua_pushnumber(L, (double)tweenFactor);
 			result = 1;
 		}
@@ -553,8 +549,8 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
-			UITweener.Direction direction = uITweener.direction;
+			UITweener tweener = (UITweener)obj;
+			UITweener.Direction direction = tweener.direction;
 			LuaInterface.ToLua.Push(L, direction);
 			result = 1;
 		}
@@ -573,7 +569,7 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
+			UITweener tweener = (UITweener)obj;
 			System.Action onFinished = null;
 			// The branch depends on the Lua type of the value being assigned. A Lua function is
 			// wrapped into a new System.Action. Anything else must already be a System.Action
@@ -592,7 +588,7 @@ public class UITweenerWrap
 			}
 			// This assignment replaces any earlier callback rather than adding to it, so a second
 			// assignment from Lua discards the first.
-			uITweener.OnFinished = onFinished;
+			tweener.OnFinished = onFinished;
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -610,11 +606,11 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
+			UITweener tweener = (UITweener)obj;
 			// CheckObject requires a value of the enum type, such as one obtained from the wrapped
 			// UITweener.Method table. A plain Lua number is rejected.
 			UITweener.Method method = (UITweener.Method)LuaInterface.ToLua.CheckObject(L, 2, typeof(UITweener.Method));
-			uITweener.method = method;
+			tweener.method = method;
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -632,9 +628,9 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
+			UITweener tweener = (UITweener)obj;
 			UITweener.Style style = (UITweener.Style)LuaInterface.ToLua.CheckObject(L, 2, typeof(UITweener.Style));
-			uITweener.style = style;
+			tweener.style = style;
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -652,11 +648,11 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
+			UITweener tweener = (UITweener)obj;
 			// CheckObject must yield an AnimationCurve. Whether nil is accepted depends on
 			// CheckObject, and the result is assigned without further checks.
 			UnityEngine.AnimationCurve animationCurve = (UnityEngine.AnimationCurve)LuaInterface.ToLua.CheckObject(L, 2, typeof(UnityEngine.AnimationCurve));
-			uITweener.animationCurve = animationCurve;
+			tweener.animationCurve = animationCurve;
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -674,11 +670,11 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
+			UITweener tweener = (UITweener)obj;
 			// This must be a real boolean; nil or 0 raises an error instead of converting to
 			// false.
 			bool ignoreTimeScale = LuaInterface.LuaDLL.luaL_checkboolean(L, 2);
-			uITweener.ignoreTimeScale = ignoreTimeScale;
+			tweener.ignoreTimeScale = ignoreTimeScale;
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -696,11 +692,11 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
+			UITweener tweener = (UITweener)obj;
 			// The delay is narrowed from double to float and stored without a sign or range check
 			// here.
 			float delay = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-			uITweener.delay = delay;
+			tweener.delay = delay;
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -718,11 +714,11 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
+			UITweener tweener = (UITweener)obj;
 			// The duration is narrowed from double to float and passed straight to the property;
 			// zero or negative values are not filtered here.
 			float duration = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-			uITweener.duration = duration;
+			tweener.duration = duration;
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -740,9 +736,9 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
+			UITweener tweener = (UITweener)obj;
 			bool steeperCurves = LuaInterface.LuaDLL.luaL_checkboolean(L, 2);
-			uITweener.steeperCurves = steeperCurves;
+			tweener.steeperCurves = steeperCurves;
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -760,11 +756,11 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
+			UITweener tweener = (UITweener)obj;
 			// The (int) cast truncates toward zero: 2.7 becomes 2 and -2.7 becomes -2. Values
 			// beyond the int range do not produce a defined group number.
 			int tweenGroup = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-			uITweener.tweenGroup = tweenGroup;
+			tweener.tweenGroup = tweenGroup;
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -782,9 +778,9 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
+			UITweener tweener = (UITweener)obj;
 			bool startFromFrom = LuaInterface.LuaDLL.luaL_checkboolean(L, 2);
-			uITweener.startFromFrom = startFromFrom;
+			tweener.startFromFrom = startFromFrom;
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -802,11 +798,11 @@ public class UITweenerWrap
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
-			UITweener uITweener = (UITweener)obj;
+			UITweener tweener = (UITweener)obj;
 			// The factor is narrowed to float and handed to the tweenFactor setter as given; any
 			// clamping happens in UITweener.
 			float tweenFactor = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-			uITweener.tweenFactor = tweenFactor;
+			tweener.tweenFactor = tweenFactor;
 			result = 0;
 		}
 		catch (System.Exception e)
